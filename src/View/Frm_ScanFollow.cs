@@ -146,6 +146,8 @@ namespace TaldaZo.View
 
         private void Frm_ScanFollow_FormClosing(object sender, FormClosingEventArgs e)
         {
+            queryMemberTimer?.Dispose();
+            queryMemberTimer = null;
         }
     }
 }
