@@ -29,7 +29,8 @@ namespace TaldaZo.Tests
             thread = new Thread(() => typeof(Frm_Main).Assembly.EntryPoint.Invoke(null, null));
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Main = WaitFor(() => Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.IsHandleCreated));
+            Main = WaitFor(() => Application.OpenForms.OfType<Frm_Main>().FirstOrDefault());
+            WaitFor(() => Field<HttpListener>(Main, "listener")?.IsListening == true);
         }
 
         /// <summary>Deletes config.ini and log.txt beside the program.</summary>
