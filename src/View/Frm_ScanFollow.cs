@@ -30,9 +30,8 @@ namespace TaldaZo.View
             this.userLevel = userLevel;
             this.userBalance = userBalance;
             this.userAward = userAward;
-            // The polling callback runs on a thread-pool thread and sets pb_showCode.Image and
-            // calls Close directly. This turns off the check that would otherwise throw on those
-            // calls.
+            // The polling callback runs on a thread-pool thread and sets pb_showCode.Image for the
+            // QR code directly. This turns off the check that would otherwise throw on that call.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -46,7 +45,7 @@ namespace TaldaZo.View
                     if (screen.DeviceName != deviceName) {
                         // Example: for a screen at Left 1920 and Width 1920 and a 560-wide form, x
                         // = 1920 + 960 - 280 = 2600.
-                        this.Location = new Point(screen.Bounds.Left + (screen.Bounds.Width / 2 - this.Width / 2), (screen.Bounds.Height - this.Height) / 2);
+                        this.Location = new Point(screen.Bounds.Left + (screen.Bounds.Width / 2 - this.Width / 2), screen.Bounds.Top + (screen.Bounds.Height - this.Height) / 2);
                     }
                 }
             }
@@ -97,11 +96,11 @@ namespace TaldaZo.View
                             // Stops further polls before the success image is shown.
                             queryMemberTimer?.Dispose();
                             queryMemberTimer = null;
-                            this.pb_showCode.Image = Resources.wxok;
+                            this.BeginInvoke(new MethodInvoker(delegate { this.pb_showCode.Image = Resources.wxok; }));
                             // This blocks the pool thread, not the UI, so the success image stays
                             // visible for two seconds before closing.
                             Thread.Sleep(2000);
-                            this.Close();
+                            this.BeginInvoke(new MethodInvoker(this.Close));
                         } else {
                             LogUtil.WriteLog("新接口::激活::失败 -> " + responseJson.Value<string>("des") + " -> 姓名：" + this.userName + " 账号：" + this.userId + " 加密卡号：" + openId);
                         }
