@@ -141,6 +141,6 @@ namespace TaldaZo.Util
         /// BaseDirectory normally ends with a separator, so plain concatenation gives a path beside
         /// the executable.
         /// </summary>
-        private static IniFileUtil ini = new IniFileUtil("" + System.AppDomain.CurrentDomain.BaseDirectory + "config.ini");
+        private static IniFileUtil ini = new IniFileUtil(System.AppDomain.CurrentDomain.BaseDirectory + "config.ini");
     }
 }

@@ -7,12 +7,12 @@ namespace TaldaZo.Util
     public class lorroviaTools
     {
         /// <summary>
-        /// The Unix time as a string: seconds when bflag is true, milliseconds otherwise.
+        /// The Unix time as a string: seconds when inSeconds is true, milliseconds otherwise.
         /// </summary>
-        public static string GetTimeStamp(bool bflag)
+        public static string GetTimeStamp(bool inSeconds)
         {
             TimeSpan ts = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0);
-            return Convert.ToInt64(bflag ? ts.TotalSeconds : ts.TotalMilliseconds).ToString();
+            return Convert.ToInt64(inSeconds ? ts.TotalSeconds : ts.TotalMilliseconds).ToString();
         }
 
         /// <summary>
